@@ -99,15 +99,13 @@ public class CharacterControlScript : MonoBehaviour {
                         testRot.SetLookRotation(new Vector3(Input.GetAxis("Controller1_X-Axis"), 0, -Input.GetAxis("Controller1_Y-Axis")));
                         this.transform.rotation = testRot;
                         moving = true;
-                        // For controller 1 a stick push moves 0.25 units here, and another 0.25
-                        // when Y passes the 0.01 dead zone below. The other cases translate only
-                        // in their dead-zone checks.
-                        this.transform.Translate(Vector3.forward * .25f);
                         footstepSound.Play();
                     }
 
+                    // As in cases 2 to 4, a step of 0.25 is taken only in these dead-zone checks.
                     if (Input.GetAxis("Controller1_X-Axis") > .01 || Input.GetAxis("Controller1_X-Axis") < -.01)
                     {
+                        this.transform.Translate(Vector3.forward * .25f);
                         moving = true;
                     }
                     if (Input.GetAxis("Controller1_Y-Axis") > .01 || Input.GetAxis("Controller1_Y-Axis") < -.01)
