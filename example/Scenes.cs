@@ -46,7 +46,7 @@ public static class Scenes
 		{
 			GameObject plate = withRenderer(new GameObject("platePrefab"));
 			plate.AddComponent<PlateControlScript>().ingType = kinds[i % 4];
-			withRenderer(new GameObject("food")).transform.parent = plate.transform;
+			placed(withRenderer(new GameObject("food")), plate, new Vector3(0, 1, 0));
 			prefab(plate);
 			GameObject fauxPlate = solid("fauxPlate" + (i + 1), new Vector3(-35 + 10 * i, 0, -20));
 			((GameObject)Object.Instantiate(plate, fauxPlate.transform.position, Quaternion.identity)).transform.parent = fauxPlate.transform;
@@ -71,7 +71,7 @@ public static class Scenes
 		character.garbageSound = sound(player, "garbage");
 		character.ovenSound = sound(player, "oven");
 		character.footstepSound = sound(player, "footstep");
-		withRenderer(new GameObject("Bubble")).transform.parent = player.transform;
+		placed(withRenderer(new GameObject("Bubble")), player, new Vector3(0, 12, 0));
 		character.bubbleMaterials = new[] { new Material(Shader.Find("Diffuse")) { name = "bubble" + n } };
 		character.dish = dish;
 		character.scoreTexture = texture("score");
@@ -82,15 +82,16 @@ public static class Scenes
 	{
 		GameObject station = solid("Station" + n, new Vector3(-50 + 20 * n, 0, 20));
 		station.AddComponent<StationControlScript>().station = n;
-		GameObject dishSpot = new GameObject("dishSpot");
-		dishSpot.transform.position = station.transform.position + new Vector3(0, 4, 0);
-		dishSpot.transform.parent = station.transform;
-		GameObject extraSpot = new GameObject("ExtraSpot");
-		extraSpot.transform.position = station.transform.position + new Vector3(5, 4, 0);
-		extraSpot.transform.parent = station.transform;
-		GameObject dish = withRenderer(new GameObject("dish"));
-		dish.transform.position = dishSpot.transform.position;
-		dish.transform.parent = station.transform;
+		placed(new GameObject("dishSpot"), station, new Vector3(0, 4, 0));
+		placed(new GameObject("ExtraSpot"), station, new Vector3(5, 4, 0));
+		placed(withRenderer(new GameObject("dish")), station, new Vector3(0, 4, 0));
+	}
+
+	/// <summary>Puts the object under its parent, that far from it.</summary>
+	static void placed(GameObject gameObject, GameObject parent, Vector3 offset)
+	{
+		gameObject.transform.position = parent.transform.position + offset;
+		gameObject.transform.parent = parent.transform;
 	}
 
 	static GameObject solid(string name, Vector3 position)
