@@ -41,14 +41,18 @@ public static class Host
 	}
 
 	/// <summary>
-	/// Start once for each script before its first Update, then FixedUpdate, Update and OnGUI;
-	/// after the frame, a level asked for replaces the scene.
+	/// Awake and then Start once for each script before its first Update, then FixedUpdate, Update
+	/// and OnGUI; after the frame, a level asked for replaces the scene.
 	/// </summary>
 	public static void frame()
 	{
 		Input.nextFrame();
 		GUI.drawn.Clear();
 		MonoBehaviour[] scripts = Scene.objects.SelectMany(o => o.GetComponents<MonoBehaviour>()).ToArray();
+		foreach (MonoBehaviour script in scripts.Where(s => !started.Contains(s)))
+		{
+			send(script, "Awake");
+		}
 		foreach (MonoBehaviour script in scripts)
 		{
 			if (started.Add(script))

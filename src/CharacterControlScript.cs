@@ -99,7 +99,11 @@ public class CharacterControlScript : MonoBehaviour {
                         testRot.SetLookRotation(new Vector3(Input.GetAxis("Controller1_X-Axis"), 0, -Input.GetAxis("Controller1_Y-Axis")));
                         this.transform.rotation = testRot;
                         moving = true;
-                        footstepSound.Play();
+                        // Play restarts a sound, so a step already sounding plays on.
+                        if (!footstepSound.isPlaying)
+                        {
+                            footstepSound.Play();
+                        }
                     }
 
                     // As in cases 2 to 4, a step of 0.25 is taken only in these dead-zone checks.
@@ -254,7 +258,10 @@ public class CharacterControlScript : MonoBehaviour {
                         testRot2.SetLookRotation(new Vector3(Input.GetAxis("Controller2_X-Axis"), 0, -Input.GetAxis("Controller2_Y-Axis")));
                         this.transform.rotation = testRot2;
                         moving = true;
-                        footstepSound.Play();
+                        if (!footstepSound.isPlaying)
+                        {
+                            footstepSound.Play();
+                        }
                     }
 
                     // With both axes past 0.01, this check and the next each step 0.25, so a
@@ -393,7 +400,10 @@ public class CharacterControlScript : MonoBehaviour {
                         testRot3.SetLookRotation(new Vector3(Input.GetAxis("Controller3_X-Axis"), 0, -Input.GetAxis("Controller3_Y-Axis")));
                         this.transform.rotation = testRot3;
                         moving = true;
-                        footstepSound.Play();
+                        if (!footstepSound.isPlaying)
+                        {
+                            footstepSound.Play();
+                        }
                     }
 
                     if (Input.GetAxis("Controller3_X-Axis") > .01 || Input.GetAxis("Controller3_X-Axis") < -.01)
@@ -528,7 +538,10 @@ public class CharacterControlScript : MonoBehaviour {
                         testRot4.SetLookRotation(new Vector3(Input.GetAxis("Controller4_X-Axis"), 0, -Input.GetAxis("Controller4_Y-Axis")));
                         this.transform.rotation = testRot4;
                         moving = true;
-                        footstepSound.Play();
+                        if (!footstepSound.isPlaying)
+                        {
+                            footstepSound.Play();
+                        }
                     }
 
                     if (Input.GetAxis("Controller4_X-Axis") > .01 || Input.GetAxis("Controller4_X-Axis") < -.01)
@@ -706,14 +719,17 @@ public class CharacterControlScript : MonoBehaviour {
             // Highlights the plate in reach with the Velvet shader. OnTriggerExit sets the same
             // two objects back to Diffuse, so the enter and exit changes must stay paired.
             Shader testShader = Shader.Find("Custom/Velvet");
-            // This expects the faux plate to have a child, and that child to have a child of its
-            // own. Both get the shader.
-            GameObject ExtraPlate = collidingPlate.transform.GetChild(0).gameObject;
-            ExtraPlate.renderer.material.shader = testShader;
-            ExtraPlate = ExtraPlate.transform.GetChild(0).gameObject;
-            if (ExtraPlate)
+            // A faux plate whose plate was taken has no child. Otherwise its plate is expected to
+            // have a child of its own. Both get the shader.
+            if (collidingPlate.transform.childCount != 0)
             {
+                GameObject ExtraPlate = collidingPlate.transform.GetChild(0).gameObject;
                 ExtraPlate.renderer.material.shader = testShader;
+                ExtraPlate = ExtraPlate.transform.GetChild(0).gameObject;
+                if (ExtraPlate)
+                {
+                    ExtraPlate.renderer.material.shader = testShader;
+                }
             }
         }
         // Only the station whose getStation() equals this character's controller counts. Every
@@ -748,16 +764,23 @@ public class CharacterControlScript : MonoBehaviour {
         if (other.gameObject.name.StartsWith("fauxPlate"))
         {
             Debug.Log("Exit FauxPlate");
-            plateCollide = false;
             Shader testShader = Shader.Find("Diffuse");
-            GameObject ExtraPlate = collidingPlate.transform.GetChild(0).gameObject;
-            ExtraPlate.renderer.material.shader = testShader;
-            ExtraPlate = ExtraPlate.transform.GetChild(0).gameObject;
-            if (ExtraPlate)
+            if (other.transform.childCount != 0)
             {
+                GameObject ExtraPlate = other.transform.GetChild(0).gameObject;
                 ExtraPlate.renderer.material.shader = testShader;
+                ExtraPlate = ExtraPlate.transform.GetChild(0).gameObject;
+                if (ExtraPlate)
+                {
+                    ExtraPlate.renderer.material.shader = testShader;
+                }
             }
-            collidingPlate = null;
+            // Leaving another faux plate than the last one entered keeps the one still in reach.
+            if (other.gameObject == collidingPlate)
+            {
+                plateCollide = false;
+                collidingPlate = null;
+            }
         }
         if (other.gameObject.name.StartsWith("Station") && other.gameObject.GetComponent<StationControlScript>().getStation() == controller)
         {

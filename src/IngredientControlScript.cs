@@ -16,6 +16,10 @@ public class IngredientControlScript : MonoBehaviour {
 	private GameObject ingObj;
 	
 	public IngredientControlScript(){
+	}
+	
+	// The engine allows no lookups or Random in a component's constructor, so this runs in Awake.
+	void Awake(){
 		// Random.value is inclusive of 1, so this normally yields 0..8; killerLasagna (9) comes
 		// only when Random.value is exactly 1.
 		lType = (lasagnaType) System.Math.Floor(Random.value * 9);
@@ -25,7 +29,7 @@ public class IngredientControlScript : MonoBehaviour {
 			iType = ingredientType.filling;
 			
 		}
-		transform.IsChildOf(GameObject.Find("plate").transform);
+		transform.parent = GameObject.Find("plate").transform;
 		
 	}
 	public IngredientControlScript(int inLType, int inIType){

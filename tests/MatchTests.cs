@@ -75,6 +75,15 @@ public class MatchTests
 		run("exit 1 fauxPlate1");
 		Assert.Equal("Diffuse", plate.GetChild(0).gameObject.renderer.material.shader.name);
 
+		// Out of the first of two faux plates, the second is still in reach.
+		Transform second = child("fauxPlate3", 0);
+		run("enter 1 fauxPlate1", "enter 1 fauxPlate3", "exit 1 fauxPlate1");
+		Assert.Equal("Diffuse", plate.gameObject.renderer.material.shader.name);
+		Assert.Equal("Custom/Velvet", second.gameObject.renderer.material.shader.name);
+		run("press Controller1_A", "frame", "exit 1 fauxPlate3");
+		Assert.Same(player1, second.parent);
+		run("enter 1 Garbage", "press Controller1_A", "frame", "exit 1 Garbage");
+
 		bring("fauxPlate1");
 		Assert.Equal(0, GameObject.Find("fauxPlate1").transform.childCount);
 		Assert.Equal(8.75f, plate.position.y);
@@ -181,13 +190,13 @@ public class MatchTests
 	[Fact]
 	public void anIngredientUnderAPlateSpawnsItsDishModel()
 	{
-		GameObject ingredientObject = new GameObject("ingredient");
-		ingredientObject.transform.parent = new GameObject("plate").transform;
-		IngredientControlScript ingredient = ingredientObject.AddComponent<IngredientControlScript>();
+		GameObject plate = new GameObject("plate");
+		IngredientControlScript ingredient = new GameObject("ingredient").AddComponent<IngredientControlScript>();
 		ingredient.dishnoodles = new GameObject("noodles");
 		ingredient.xstart = 3;
 		ingredient.zstart = -4;
 		run("frame");
+		Assert.Same(plate.transform, ingredient.transform.parent);
 		Assert.InRange(ingredient.getIType(), 0, 3);
 		Assert.InRange(ingredient.getLType(), 0, 9);
 		Assert.Equal(new Vector3(3, -2, -4), GameObject.Find("noodles(Clone)").transform.position);

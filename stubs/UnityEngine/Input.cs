@@ -133,6 +133,13 @@ namespace UnityEngine
 	{
 		static readonly System.Random generator = new System.Random();
 
-		public static float value { get { return (float)generator.NextDouble(); } }
+		public static float value
+		{
+			get
+			{
+				Component.refuseInConstructor("Random.value");
+				return (float)generator.NextDouble();
+			}
+		}
 	}
 }

@@ -68,18 +68,20 @@ namespace UnityEngine
 			return components.OfType<T>().ToArray();
 		}
 
-		/// <summary>The object is bound before the component's constructor runs, so that it may read its transform.</summary>
+		/// <summary>The object is bound while the component's constructor runs, so that it may read its transform.</summary>
 		public T AddComponent<T>() where T : Component, new()
 		{
 			Component.binding = this;
 			T component = new T();
+			Component.binding = null;
 			components.Add(component);
 			return component;
 		}
 
-		/// <summary>The first live scene object with exactly this name, else null.</summary>
+		/// <summary>The first live scene object with exactly this name, else null. As in the engine, not from a component's constructor.</summary>
 		public static GameObject Find(string name)
 		{
+			Component.refuseInConstructor("GameObject.Find");
 			return Scene.objects.Find(o => o.name == name);
 		}
 
@@ -126,7 +128,14 @@ namespace UnityEngine
 		protected Component()
 		{
 			gameObject = binding;
-			binding = null;
+		}
+
+		internal static void refuseInConstructor(string member)
+		{
+			if (binding != null)
+			{
+				throw new ArgumentException(member + " can not be called from a component's constructor; call it in Awake or Start");
+			}
 		}
 
 		public Transform transform { get { return gameObject.transform; } }
@@ -277,6 +286,9 @@ namespace UnityEngine
 	public class AudioSource : Behaviour
 	{
 		public string clip;
+
+		/// <summary>With no speaker, a sound is over as soon as it has started.</summary>
+		public bool isPlaying { get { return false; } }
 
 		public void Play()
 		{
