@@ -72,8 +72,16 @@ namespace UnityEngine
 		public T AddComponent<T>() where T : Component, new()
 		{
 			Component.binding = this;
-			T component = new T();
-			Component.binding = null;
+			T component;
+			try
+			{
+				component = new T();
+			}
+			finally
+			{
+				// A constructor that throws must not leave later lookups refused.
+				Component.binding = null;
+			}
 			components.Add(component);
 			return component;
 		}
