@@ -1,13 +1,13 @@
 using UnityEngine;
 
 /// <summary>
-/// This drives the menu as a single state machine over menuSyle. Update handles gamepad presses,
+/// This drives the menu as a single state machine over menuStyle. Update handles gamepad presses,
 /// and OnGUI draws the current page and handles mouse clicks.
 /// </summary>
 public class MainMenuScript : MonoBehaviour {
 
-	private enum menuSyle{main, howToDesc, controls, playerSelect, loading, howToImg};
-	private menuSyle menuType;
+	private enum menuStyle{main, howToDesc, controls, playerSelect, loading, howToImg};
+	private menuStyle menuType;
 
 	private string howToStr;
 	public GUIStyle textStyle, logoStyle, subtextStyle;
@@ -22,7 +22,7 @@ public class MainMenuScript : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		// The menu always opens on the main page.
-		menuType = menuSyle.main;
+		menuType = menuStyle.main;
 		
 
 
@@ -37,20 +37,20 @@ public class MainMenuScript : MonoBehaviour {
 		// paths change menuType, so each state's buttons should map to the same target in both
 		// methods.
 		switch(menuType){
-		case menuSyle.main:
+		case menuStyle.main:
 			// Axis names are built as "Controller" + number + "_" + button. Each one must exist in
 			// the Input Manager, or GetButtonDown throws an ArgumentException. Only controller 1
 			// drives the menu.
 			if(Input.GetButtonDown("Controller" + "1" + "_A")){
-				menuType = menuSyle.playerSelect;
+				menuType = menuStyle.playerSelect;
 
 			}
 			if(Input.GetButtonDown("Controller" + "1" + "_Y")){
-				menuType = menuSyle.howToDesc;
+				menuType = menuStyle.howToDesc;
 				
 			}
 			if(Input.GetButtonDown("Controller" + "1" + "_X")){
-				menuType = menuSyle.controls;
+				menuType = menuStyle.controls;
 				
 			}
 			if(Input.GetButtonDown("Controller" + "1" + "_B")){
@@ -59,41 +59,41 @@ public class MainMenuScript : MonoBehaviour {
 				
 			}
 			break;
-		case menuSyle.howToDesc:
+		case menuStyle.howToDesc:
 			if(Input.GetButtonDown("Controller" + "1" + "_A")){
-				menuType = menuSyle.howToDesc;
+				menuType = menuStyle.howToDesc;
 				
 			}
 			if(Input.GetButtonDown("Controller" + "1" + "_X")){
-				menuType = menuSyle.howToImg;
+				menuType = menuStyle.howToImg;
 			}
 			if(Input.GetButtonDown("Controller" + "1" + "_B")){
-				menuType = menuSyle.main;
+				menuType = menuStyle.main;
 			}
 			break;
-		case menuSyle.howToImg:
+		case menuStyle.howToImg:
 			if(Input.GetButtonDown("Controller" + "1" + "_A")){
-				menuType = menuSyle.howToDesc;
+				menuType = menuStyle.howToDesc;
 				
 			}
 			if(Input.GetButtonDown("Controller" + "1" + "_X")){
-				menuType = menuSyle.howToImg;
+				menuType = menuStyle.howToImg;
 				
 			}
 			if(Input.GetButtonDown("Controller" + "1" + "_B")){
-				menuType = menuSyle.main;
+				menuType = menuStyle.main;
 				
 			}
 			break;
-		case menuSyle.controls:
+		case menuStyle.controls:
 			if(Input.GetButtonDown("Controller" + "1" + "_B")){
-				menuType = menuSyle.main;
+				menuType = menuStyle.main;
 				
 			}
 			break;
-		case menuSyle.playerSelect:
+		case menuStyle.playerSelect:
 			if(Input.GetButtonDown("Controller" + "1" + "_A")){
-				menuType = menuSyle.loading;
+				menuType = menuStyle.loading;
 				// The state is set to loading before the scene load so OnGUI draws the loading
 				// screen while it runs. Update has no loading case, so further presses are
 				// ignored. LoadLevel(2) opens the scene at build index 2, so the build scene list
@@ -102,7 +102,7 @@ public class MainMenuScript : MonoBehaviour {
 				
 			}
 			if(Input.GetButtonDown("Controller" + "1" + "_B")){
-				menuType = menuSyle.main;
+				menuType = menuStyle.main;
 				
 			}
 			break;
@@ -112,7 +112,7 @@ public class MainMenuScript : MonoBehaviour {
 	void OnGUI(){
 
 		switch(menuType){
-		case menuSyle.main:
+		case menuStyle.main:
 			// The logo takes the middle half of the width and the top four sixths of the height.
 			// The title box starts at half height, so it overlaps the logo's lower part.
 			GUI.Box(new Rect(Screen.width/4, 0, Screen.width/2, Screen.height/6 * 4), logo, GUIStyle.none);
@@ -121,7 +121,7 @@ public class MainMenuScript : MonoBehaviour {
 			// inset. At 1920 wide the slots start at x = 24, 504, 984 and 1464, and each is
 			// 1920/4.25 ≈ 451.8 wide. This leaves a gap of about 28 px between slots.
 			if(GUI.Button(new Rect(Screen.width * (0) + Screen.width * 0.0125f, Screen.height/6 * 5,Screen.width/4.25F,50f), "Start")){
-				menuType = menuSyle.playerSelect;
+				menuType = menuStyle.playerSelect;
 			}
 			// The key letter is drawn as a box over the button's rect with textStyle, so the pad
 			// button shows inside the clickable button. This box has to come after the button for
@@ -129,12 +129,12 @@ public class MainMenuScript : MonoBehaviour {
 			GUI.Box(new Rect(Screen.width * (0) + Screen.width * 0.0125f, Screen.height/6 * 5,Screen.width/4.25F,50f), "A", textStyle);
 
 			if(GUI.Button(new Rect(Screen.width * (0.25f) + Screen.width * 0.0125f, Screen.height/6 * 5,Screen.width/4.25F,50f), "How To Play")){
-				menuType = menuSyle.howToDesc;
+				menuType = menuStyle.howToDesc;
 			}
 			GUI.Box(new Rect(Screen.width * (0.25f) + Screen.width * 0.0125f, Screen.height/6 * 5,Screen.width/4.25F,50f), "Y", textStyle);
 
 			if(GUI.Button(new Rect(Screen.width * (0.5f) + Screen.width * 0.0125f, Screen.height/6 * 5,Screen.width/4.25F,50f), "Controls")){
-				menuType = menuSyle.controls;
+				menuType = menuStyle.controls;
 			}
 			GUI.Box(new Rect(Screen.width * (0.5f) + Screen.width * 0.0125f, Screen.height/6 * 5,Screen.width/4.25F,50f), "X", textStyle);
 
@@ -144,27 +144,27 @@ public class MainMenuScript : MonoBehaviour {
 			GUI.Box(new Rect(Screen.width * (0.75f) + Screen.width * 0.0125f, Screen.height/6 * 5,Screen.width/4.25F,50f), "B", textStyle);
 			break;
 
-		case menuSyle.howToDesc:
+		case menuStyle.howToDesc:
 			// The page is inset 50 px on each side and fills rows one to four of six, which keeps
 			// it above the button bar at five sixths of the height.
 			GUI.TextArea(new Rect(50, Screen.height/6, Screen.width-100, Screen.height/6 * 4), howToStr, textStyle);
 
 			if(GUI.Button(new Rect(Screen.width * (0.25f) + Screen.width * 0.0125f, Screen.height/6 * 5,Screen.width/4.25F,50f), "How To Play")){
-				menuType = menuSyle.howToDesc;
+				menuType = menuStyle.howToDesc;
 			}
 			GUI.Box(new Rect(Screen.width * (0.25f) + Screen.width * 0.0125f, Screen.height/6 * 5,Screen.width/4.25F,50f), "A", textStyle);
 
 			if(GUI.Button(new Rect(Screen.width * (0.5f) + Screen.width * 0.0125f, Screen.height/6 * 5,Screen.width/4.25F,50f), "Ingredients")){
-				menuType = menuSyle.howToImg;
+				menuType = menuStyle.howToImg;
 			}
 			GUI.Box(new Rect(Screen.width * (0.5f) + Screen.width * 0.0125f, Screen.height/6 * 5,Screen.width/4.25F,50f), "X", textStyle);
 			
 			if(GUI.Button(new Rect(Screen.width * (0.75f) + Screen.width * 0.0125f, Screen.height/6 * 5,Screen.width/4.25F,50f), "Back")){
-				menuType = menuSyle.main;
+				menuType = menuStyle.main;
 			}
 			GUI.Box(new Rect(Screen.width * (0.75f) + Screen.width * 0.0125f, Screen.height/6 * 5,Screen.width/4.25F,50f), "B", textStyle);
 			break;
-		case menuSyle.howToImg:
+		case menuStyle.howToImg:
 			//lines
 			GUI.Box(new Rect((Screen.width/6) * (0.5f), (Screen.height/6) * 1, 	Screen.width/7, 	Screen.height/7), "Topping", textStyle);
 			GUI.Box(new Rect((Screen.width/6) * (0.5f), (Screen.height/6) * 2, 	Screen.width/7, 	Screen.height/7), "Sauce", textStyle);
@@ -224,22 +224,22 @@ public class MainMenuScript : MonoBehaviour {
 			GUI.Box(new Rect((Screen.width/6) * (4.5f), (Screen.height/6) * 4, 	Screen.width/7, 	Screen.height/7), "FrenchFries", subtextStyle);
 
 			if(GUI.Button(new Rect(Screen.width * (0.25f) + Screen.width * 0.0125f, Screen.height/6 * 5,Screen.width/4.25F,50f), "How To Play")){
-				menuType = menuSyle.howToDesc;
+				menuType = menuStyle.howToDesc;
 			}
 			GUI.Box(new Rect(Screen.width * (0.25f) + Screen.width * 0.0125f, Screen.height/6 * 5,Screen.width/4.25F,50f), "A", textStyle);
 
 			if(GUI.Button(new Rect(Screen.width * (0.5f) + Screen.width * 0.0125f, Screen.height/6 * 5,Screen.width/4.25F,50f), "Ingredients")){
-				menuType = menuSyle.howToImg;
+				menuType = menuStyle.howToImg;
 			}
 			GUI.Box(new Rect(Screen.width * (0.5f) + Screen.width * 0.0125f, Screen.height/6 * 5,Screen.width/4.25F,50f), "X", textStyle);
 			
 			if(GUI.Button(new Rect(Screen.width * (0.75f) + Screen.width * 0.0125f, Screen.height/6 * 5,Screen.width/4.25F,50f), "Back")){
-				menuType = menuSyle.main;
+				menuType = menuStyle.main;
 			}
 			GUI.Box(new Rect(Screen.width * (0.75f) + Screen.width * 0.0125f, Screen.height/6 * 5,Screen.width/4.25F,50f), "B", textStyle);
 			break;
 
-		case menuSyle.controls:
+		case menuStyle.controls:
 			// The controls image is stretched into the same area as the how-to text, so it scales
 			// with the window and does not keep its aspect ratio.
 			GUI.Box(new Rect(50, Screen.height/6, Screen.width-100, Screen.height/6 * 4), controlsTexture, GUIStyle.none);
@@ -247,18 +247,18 @@ public class MainMenuScript : MonoBehaviour {
 			// There is only a single centred button here. Its fixed 200 px width is offset by 100
 			// to centre it on the screen.
 			if(GUI.Button(new Rect(Screen.width/2 - 100, Screen.height/6 * 5,200f,50f), "Back")){
-				menuType = menuSyle.main;
+				menuType = menuStyle.main;
 			}
 			GUI.Box(new Rect(Screen.width/2 - 100, Screen.height/6 * 5,200f,50f), "B", textStyle);
 			break;
 			
-		case menuSyle.playerSelect:
+		case menuStyle.playerSelect:
 			GUI.Box(new Rect(Screen.width/4, 0, Screen.width/2, Screen.height/6 * 4), logo, GUIStyle.none);
 			GUI.Box(new Rect(0, Screen.height/6 * 3, Screen.width, Screen.height/6 * 4), "Lasagna Line", logoStyle);
 			// Player select only offers four players. The button sits in the third slot, so the
 			// label A shows on it while Back stays in the fourth slot.
 			if(GUI.Button(new Rect(Screen.width * (0.5f) + Screen.width * 0.0125f, Screen.height/6 * 5,Screen.width/4.25F,50f), "4 Players")){
-				menuType = menuSyle.loading;
+				menuType = menuStyle.loading;
 				// This mirrors the controller A press in Update. Both paths must set loading
 				// before LoadLevel(2) so either input leads to the same screen.
 				Application.LoadLevel(2);
@@ -266,11 +266,11 @@ public class MainMenuScript : MonoBehaviour {
 			GUI.Box(new Rect(Screen.width * (0.5f) + Screen.width * 0.0125f, Screen.height/6 * 5,Screen.width/4.25F,50f), "A", textStyle);
 			
 			if(GUI.Button(new Rect(Screen.width * (0.75f) + Screen.width * 0.0125f, Screen.height/6 * 5,Screen.width/4.25F,50f), "Back")){
-				menuType = menuSyle.main;
+				menuType = menuStyle.main;
 			}
 			GUI.Box(new Rect(Screen.width * (0.75f) + Screen.width * 0.0125f, Screen.height/6 * 5,Screen.width/4.25F,50f), "B", textStyle);
 			break;
-		case menuSyle.loading:
+		case menuStyle.loading:
 			GUI.Box(new Rect(Screen.width/4, 0, Screen.width/2, Screen.height/6 * 4), logo, GUIStyle.none);
 			GUI.Box(new Rect(0, Screen.height/6 * 3, Screen.width, Screen.height/6 * 4), "Loading", logoStyle);
 			break;
