@@ -42,9 +42,8 @@ public class IngredientControlScript : MonoBehaviour {
 	public void Start () {
 		// Height is always -2; only x and z come from the inspector values.
 		Vector3 spawnPos = new Vector3(xstart, -2, zstart);
-		Quaternion zero = Quaternion.identity;
 		// Instantiate returns Object, so the cast is needed to keep the spawned GameObject.
-		ingObj = (GameObject)Instantiate(dishnoodles, spawnPos, zero);
+		ingObj = (GameObject)Instantiate(dishnoodles, spawnPos, Quaternion.identity);
 	}
 	
 	public void setIsHeld(bool value){
