@@ -77,9 +77,7 @@ public class CharacterControlScript : MonoBehaviour {
            frozen = !frozen;
            if (controller == 1)
            {
-               GameObject MainCameraObj = GameObject.Find("Main Camera").gameObject;
-               MasterGameScript mgs = MainCameraObj.GetComponent<MasterGameScript>();
-               mgs.pauseGame(frozen);
+               GameObject.Find("Main Camera").GetComponent<MasterGameScript>().pauseGame(frozen);
            }
         }
         if (!frozen)
@@ -858,11 +856,10 @@ public class CharacterControlScript : MonoBehaviour {
     }
     private void setIngredientInDish()
     {
-        int myingredientstatus = plateInHand.gameObject.GetComponent<PlateControlScript>().getIngType();
+        int ingType = plateInHand.GetComponent<PlateControlScript>().getIngType();
         // placeIngred returns 1 when the station accepts this ingredient type. Any other result
         // leaves the plate in hand.
-        int ingredientstatuscheck = collidingStation.GetComponent<StationControlScript>().placeIngred(myingredientstatus);
-        if (ingredientstatuscheck == 1)
+        if (collidingStation.GetComponent<StationControlScript>().placeIngred(ingType) == 1)
         {
             Destroy(plateInHand);
             isHolding = false;
@@ -875,8 +872,7 @@ public class CharacterControlScript : MonoBehaviour {
     }
     private void secureLasagna()
     {
-        bool checkedreadystate = collidingStation.GetComponent<StationControlScript>().isLasagnaReady();
-        if (checkedreadystate == true)
+        if (collidingStation.GetComponent<StationControlScript>().isLasagnaReady() == true)
         {
             print("GONNA WRECK IT");
             // A dish placed in the scene keeps its name "dish". One made by Instantiate in
@@ -910,7 +906,7 @@ public class CharacterControlScript : MonoBehaviour {
         // The replacement dish is built at workStation, which secureLasagna recorded, and not at
         // the oven being touched. Submitting therefore depends on a prior secureLasagna call on
         // this character.
-        GameObject tempdish = (GameObject)Instantiate(dish, new Vector3(workStation.transform.position.x, workStation.transform.position.y , workStation.transform.position.z), Quaternion.identity);
+        GameObject tempdish = (GameObject)Instantiate(dish, workStation.transform.position, Quaternion.identity);
         tempdish.transform.parent = workStation.transform;
         tempdish.transform.position = workStation.transform.FindChild("dishSpot").transform.position;
         // resetReady is called after the new dish is parked, so that isLasagnaReady reports false

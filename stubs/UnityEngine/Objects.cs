@@ -55,7 +55,6 @@ namespace UnityEngine
 			Scene.objects.Add(this);
 		}
 
-		public GameObject gameObject { get { return this; } }
 		public Renderer renderer { get { return GetComponent<Renderer>(); } }
 
 		public T GetComponent<T>() where T : Component
