@@ -906,9 +906,9 @@ public class CharacterControlScript : MonoBehaviour {
         // The replacement dish is built at workStation, which secureLasagna recorded, and not at
         // the oven being touched. Submitting therefore depends on a prior secureLasagna call on
         // this character.
-        GameObject tempdish = (GameObject)Instantiate(dish, workStation.transform.position, Quaternion.identity);
-        tempdish.transform.parent = workStation.transform;
-        tempdish.transform.position = workStation.transform.FindChild("dishSpot").transform.position;
+        GameObject newDish = (GameObject)Instantiate(dish, workStation.transform.position, Quaternion.identity);
+        newDish.transform.parent = workStation.transform;
+        newDish.transform.position = workStation.transform.FindChild("dishSpot").transform.position;
         // resetReady is called after the new dish is parked, so that isLasagnaReady reports false
         // until the station is filled again.
         workStation.GetComponent<StationControlScript>().resetReady();
